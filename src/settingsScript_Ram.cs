@@ -118,17 +118,17 @@ public class settingsScript_Ram : MonoBehaviour {
 			{
 				soundofficon.transform.position = new Vector3(-.56f, 0.6f, 0.2f);
 				soundonicon.transform.position = new Vector3(.7f, 0.45f, 0.2f);
-				mute.mute1 = false;
-				// AudioListener.volume is global, so this unmutes every sound in every scene;
+				mute.mute1 = true;
+				// AudioListener.volume is global, so this mutes every sound in every scene;
 				// mute.mute1 keeps the state for later screens.
-				AudioListener.volume = 1;
+				AudioListener.volume = 0;
 			}
 			else if (soundonicon.GetScreenRect().Contains(Input.mousePosition))
 			{
 				soundofficon.transform.position = new Vector3(.7f, 0.45f, 0.2f);
 				soundonicon.transform.position = new Vector3(-.56f, 0.6f, 0.2f);
-				mute.mute1 = true;
-				AudioListener.volume = 0;
+				mute.mute1 = false;
+				AudioListener.volume = 1;
 			}
 			if (backbtn.GetScreenRect().Contains(Input.mousePosition))
 			{

@@ -355,15 +355,8 @@ public class truckupgradeScript_Ram : MonoBehaviour {
 			if(playbtn.GetScreenRect().Contains(Input.mousePosition)){
 				
 					// The scene name is built from the level index, e.g. currentlevel 3 loads
-					// "level3".
-					Application.LoadLevel("level"+JControlledCar.currentlevel);
-			}
-			// This is checked inside the mouse-down branch, so Escape only counts on a frame when
-			// the mouse button also went down.
-			if(Input.GetKeyDown(KeyCode.Escape)){
-				
-				Application.LoadLevel("levelSelection");
-				
+					// "LEVEL3".
+					Application.LoadLevel("LEVEL"+JControlledCar.currentlevel);
 			}
 			
 			if(arrow_rit.GetScreenRect().Contains(Input.mousePosition)){
@@ -506,6 +499,12 @@ public class truckupgradeScript_Ram : MonoBehaviour {
 				}
 				}
 			}
+		}
+		// Checked outside the mouse-down branch, as the menu does, so Back works on any frame.
+		if(Input.GetKeyDown(KeyCode.Escape)){
+			
+			Application.LoadLevel("levelSelection");
+			
 		}
 		
 	}
