@@ -11,9 +11,8 @@ public class Coins : MonoBehaviour {
 	void Update () {
 		
 		
-		// rotation.x is a quaternion component, not an angle in degrees, so it is added to the
-		// per-frame step as a raw number.
-		transform.Rotate(new Vector3(transform.rotation.x + speed * Time.deltaTime, 0, 0));
+		// speed is in degrees a second.
+		transform.Rotate(new Vector3(speed * Time.deltaTime, 0, 0));
 		
 	}
 }

@@ -152,6 +152,7 @@ public class lvltryagain : MonoBehaviour {
 		if(homeBtn.GetScreenRect().Contains(Input.mousePosition))
 		{
 			Time.timeScale = 1;
+			lvltrig=1;
 			Application.LoadLevel("Menu");
 			if(mute.mute1==false)
 			{
