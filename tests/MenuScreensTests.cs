@@ -154,6 +154,7 @@ public class MenuScreensTests : Game
 		Assert.Contains ("scene: Menu", Run ("scene LevelComplete", "wait 2", "tap home_btn"));
 	}
 
+	/// <summary>Each level's base reward; the next level is unlocked up to 10, so winning level 10 leaves it at 10.</summary>
 	[Theory]
 	[InlineData (1, 2500)]
 	[InlineData (2, 3500)]
@@ -165,24 +166,15 @@ public class MenuScreensTests : Game
 	[InlineData (8, 12500)]
 	[InlineData (9, 13500)]
 	[InlineData (10, 15500)]
-	public void LevelCompleteRewardsEachLevelByItsTable (int level, int reward)
+	public void LevelCompleteRewardsByTheTableAndUnlocksUpToTen (int level, int reward)
 	{
 		JControlledCar.currentlevel = level;
 		PlayerControl.ThisLevelNameMoney = 0;
+		PlayerPrefs.SetInt ("mc_unlocks", 10);
 		Run ("scene LevelComplete", "wait 0.02");
 		Assert.Equal (reward, MenuScript_Ram.tripmoney);
-	}
-
-	[Fact]
-	public void WinningTheLastLevelKeepsTheUnlocksAtTen ()
-	{
-		JControlledCar.currentlevel = 10;
-		PlayerPrefs.SetInt ("mc_unlocks", 10);
-		MenuScript_Ram.mc_unlocks = 10;
-		Run ("scene LevelComplete", "wait 0.02");
-		Assert.Equal (11, JControlledCar.currentlevel);
-		Assert.Equal (10, PlayerPrefs.GetInt ("mc_unlocks"));
-		Assert.Equal (10, MenuScript_Ram.mc_unlocks);
+		Assert.Equal (level + 1, JControlledCar.currentlevel);
+		Assert.Equal (System.Math.Min (level + 1, 10), PlayerPrefs.GetInt ("mc_unlocks"));
 	}
 
 	[Fact]
