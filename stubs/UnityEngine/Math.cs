@@ -8,7 +8,7 @@ namespace UnityEngine
 	{
 		public float x, y;
 
-		public Vector2 (float x, float y) { this.x = x; this.y = y; }
+		internal Vector2 (float x, float y) { this.x = x; this.y = y; }
 	}
 
 	public struct Vector3
@@ -42,7 +42,7 @@ namespace UnityEngine
 	{
 		public float x, y, z, w;
 
-		public Quaternion (float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+		internal Quaternion (float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
 		public static Quaternion identity { get { return new Quaternion (0, 0, 0, 1); } }
 

@@ -66,7 +66,7 @@ namespace UnityEngine
 	{
 		public Vector3 origin, direction;
 
-		public Ray (Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+		internal Ray (Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
 	}
 
 	public struct RaycastHit
