@@ -347,7 +347,6 @@ public class LevelCompleteScript_Ram : MonoBehaviour
 	void HandleInterstitialLoaded()
 	{
 		admob.ShowInterstitial ();
-		admob.ShowInterstitial ();
 	}
 	
 	void Update ()

@@ -391,7 +391,6 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 	/// </summary>
 	private void HandleInterstitialLoaded() {
 		admob.ShowInterstitial();
-		admob.ShowInterstitial();
 	}
 
 

@@ -46,7 +46,6 @@ public class helppage : MonoBehaviour {
     // Showing happens from the load callback, so the ad appears as soon as it is ready rather than
     // at a chosen moment.
     admob.ShowInterstitial();
-    admob.ShowInterstitial();
 
 }	
 	// Update is called once per frame

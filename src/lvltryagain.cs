@@ -78,8 +78,8 @@ public class lvltryagain : MonoBehaviour {
 			homeBtn.transform.position = new Vector3(0.52f, 0.25f, 12);
 			audioBtn.transform.position = new Vector3(0.395f, 0.25f, 12);
 			mGamesBtn.transform.position=new Vector3(0.65f,0.3f,12);
-			// Buttons fire whenever Input.mousePosition lies over them. No press is checked.
-			MovementControl(Input.mousePosition);
+			// A button fires on the frame the pointer is pressed over it.
+			if(Input.GetMouseButtonDown(0)) MovementControl(Input.mousePosition);
 			trigfunct=true ;
 		}
 	else if(lvltrig==1)
@@ -107,7 +107,7 @@ public class lvltryagain : MonoBehaviour {
 			audioBtn.transform.position = new Vector3(0.395f, 0.25f, 12);
 			mGamesBtn.transform.position=new Vector3(0.65f,0.3f,12);
 			closeBtn.transform.position = new Vector3(0.78f, 0.65f, 12);
-			MovementControl(Input.mousePosition);
+			if(Input.GetMouseButtonDown(0)) MovementControl(Input.mousePosition);
 		}
 
 	}

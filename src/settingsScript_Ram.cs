@@ -62,8 +62,8 @@ public class settingsScript_Ram : MonoBehaviour {
 		soundofficon.pixelInset = new Rect(0f, 0f, Screen.width * 0.1f, Screen.width * 0.1f); 
 		soundofficon.transform.position = new Vector3(-1.16f, 0.6f, 0.2f);
 		// The icon set to move on screen depends on the current mute state, so the visible icon
-		// matches what a tap on it will do.
-		if (mute.mute1 != true) {
+		// shows that state, as the taps in Update do: the sound-off icon while muted.
+		if (mute.mute1 == true) {
 				iTween.MoveTo(soundofficon.gameObject, iTween.Hash("x", .7f, "delay", 1f,"easeType","easeOutBack"  ));
 		}
 		else {
@@ -74,11 +74,11 @@ public class settingsScript_Ram : MonoBehaviour {
 		soundonicon.transform.position = new Vector3(-1.56f, 0.6f, 0.2f);
 		// Only one of the two sound icons ends on screen; the other goes to a negative x out of
 		// view.
-		if (mute.mute1 != true) {
+		if (mute.mute1 == true) {
 				iTween.MoveTo(soundonicon.gameObject, iTween.Hash("x", -.56f, "delay", 1f,"easeType","easeOutBack"  ));
 		}
 		else {
-				iTween.MoveTo(soundonicon.gameObject, iTween.Hash("x", .16f, "delay", 1f,"easeType","easeOutBack"  ));
+				iTween.MoveTo(soundonicon.gameObject, iTween.Hash("x", .7f, "delay", 1f,"easeType","easeOutBack"  ));
 		}
 		fbiconbtn = GameObject.Find ("facebookicon").guiTexture; 
 		fbiconbtn.pixelInset = new Rect(0f, 0f, Screen.width * 0.1f, Screen.width * 0.1f);
@@ -105,7 +105,6 @@ public class settingsScript_Ram : MonoBehaviour {
 	void HandleInterstitialLoaded()
 {
     admob.ShowInterstitial();
-    admob.ShowInterstitial();
 
 }
 	// Update is called once per frame
@@ -118,17 +117,17 @@ public class settingsScript_Ram : MonoBehaviour {
 			{
 				soundofficon.transform.position = new Vector3(-.56f, 0.6f, 0.2f);
 				soundonicon.transform.position = new Vector3(.7f, 0.45f, 0.2f);
-				mute.mute1 = true;
-				// AudioListener.volume is global, so this mutes every sound in every scene;
+				mute.mute1 = false;
+				// AudioListener.volume is global, so this unmutes every sound in every scene;
 				// mute.mute1 keeps the state for later screens.
-				AudioListener.volume = 0;
+				AudioListener.volume = 1;
 			}
 			else if (soundonicon.GetScreenRect().Contains(Input.mousePosition))
 			{
 				soundofficon.transform.position = new Vector3(.7f, 0.45f, 0.2f);
 				soundonicon.transform.position = new Vector3(-.56f, 0.6f, 0.2f);
-				mute.mute1 = false;
-				AudioListener.volume = 1;
+				mute.mute1 = true;
+				AudioListener.volume = 0;
 			}
 			if (backbtn.GetScreenRect().Contains(Input.mousePosition))
 			{

@@ -173,13 +173,13 @@ public class truckupgradeScript_Ram : MonoBehaviour {
 	/// </summary>
 	void checkCondition(int tno){
 		
-		// Truck 1 is free, so it always shows "selected" and never "available" or "locked".
+		// Truck 1 is free, so it shows "available" until it is the selected truck, and never "locked".
 		if(tno == 1){
 			
 				truckcost.text = "FREE";
-				available_txt.transform.position = new Vector3(-2,0.12f,0.3f);
+				available_txt.transform.position = new Vector3(0.011f,0.015f,0.3f);
 				locked_txt.transform.position = new Vector3(-2,0.12f,0.3f);
-				selected_txt.transform.position = new Vector3(0.011f,0.015f,0.3f);
+				selected_txt.transform.position = new Vector3(-2,0.15f,0.5f);
 			
 			if(selectedBikeData.selectedbike == "truck1"){
 				

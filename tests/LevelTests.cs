@@ -43,13 +43,14 @@ public class LevelTests : Game
 	[Fact]
 	public void TryAgainPanelSilencesTheLevelAndItsButtonsWork ()
 	{
-		// The try-again buttons fire under the pointer without a press, so it rests on the pause button first.
-		Run ("scene LEVEL5", "point pause", "set lvltryagain.lvltrig 2", "wait 0.02");
+		Run ("scene LEVEL5", "set lvltryagain.lvltrig 2", "wait 0.02");
 		Assert.Equal (0, AudioListener.volume);
 		Assert.Equal (0.12f, Place ("tryagainText").position.x);
+		Assert.DoesNotContain ("scene:", Run ("point retry", "point home", "wait 0.1"));
+		Assert.Equal (2, lvltryagain.lvltrig);
 		Assert.Contains ("scene: LEVEL5", Run ("tap retry"));
 		Assert.Equal (1, lvltryagain.lvltrig);
-		Assert.Contains ("scene: Menu", Run ("point pause", "set lvltryagain.lvltrig 2", "wait 0.02", "tap home"));
+		Assert.Contains ("scene: Menu", Run ("set lvltryagain.lvltrig 2", "wait 0.02", "tap home"));
 		Assert.Equal (1, lvltryagain.lvltrig);
 		Assert.Equal (1, AudioListener.volume);
 	}

@@ -71,6 +71,9 @@ public class MenuScreensTests : Game
 		Assert.Equal ("truck2", selectedBikeData.selectedbike);
 		Assert.Equal ("$ 2000", Text ("PlayerMoney"));
 		Assert.True (Place ("selected txt").position.x > 0);
+		Run ("tap arrowleft", "tap truck1");
+		Assert.Equal ("truck1", selectedBikeData.selectedbike);
+		Assert.Equal (2000, MenuScript_Ram.money);
 	}
 
 	[Fact]
@@ -99,13 +102,16 @@ public class MenuScreensTests : Game
 	[Fact]
 	public void SettingsToggleSoundResetProgressRateAndGoBack ()
 	{
-		string output = Run ("scene settingsPage", "wait 2.5", "tap soundoff_icon");
+		string output = Run ("scene settingsPage", "wait 2.5", "tap soundon");
 		Assert.Contains ("ad: interstitial shown", output);
 		Assert.True (mute.mute1);
 		Assert.Equal (0, AudioListener.volume);
-		Run ("tap soundon");
+		Run ("tap soundoff_icon");
 		Assert.False (mute.mute1);
 		Assert.Equal (1, AudioListener.volume);
+		Run ("tap soundon", "scene settingsPage", "wait 2.5");
+		Assert.Equal (0.7f, Place ("soundoff_icon").position.x);
+		Assert.True (Place ("soundon").position.x < 0);
 		Assert.Contains ("open url: https://play.google.com/store/apps/details?id=com.example.racegame", Run ("tap rate_btn"));
 		Assert.Contains ("scene: Menu", Run ("tap backbtn"));
 	}
