@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J8-J17: the pause overlay, the follow camera, the pickups and the level's labels, in a level scene.</summary>
+/// <summary>The pause overlay, the follow camera, the pickups and the level's labels, in a level scene.</summary>
 public class LevelTests : Game
 {
 	[Fact]

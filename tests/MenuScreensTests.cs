@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J1-J7: the menu, level map, garage, settings, help, level-complete and level-failed screens.</summary>
+/// <summary>The menu, level map, garage, settings, help, level-complete and level-failed screens.</summary>
 public class MenuScreensTests : Game
 {
 	[Fact]
