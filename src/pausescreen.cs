@@ -94,13 +94,13 @@ public class pausescreen : MonoBehaviour {
   	
 	private void xdashfun(float buttonwidth, float pageres, float minscreen)
 	{
-	    xdashval = (float)buttonwidth * minscreen / pageres;
+	    xdashval = buttonwidth * minscreen / pageres;
 	}
 	// End of xdashfun()
   	
 	private void ydashfun(float minscreen, float xdashval)
 	{
-	    ydashval = (float)minscreen / xdashval;
+	    ydashval = minscreen / xdashval;
 	}
 	// End of ydashfun()
   	

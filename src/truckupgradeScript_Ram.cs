@@ -55,10 +55,10 @@ public class truckupgradeScript_Ram : MonoBehaviour {
 		playbtn.transform.position = new Vector3 (0.8f,0.03f,0.3f);
 		
 
-		background = GameObject.Find("Background").guiTexture as GUITexture;
+		background = GameObject.Find("Background").guiTexture;
 		background.pixelInset = new Rect(0,0,Screen.width,Screen.height);
 		
-		title = GameObject.Find("upgrade_title").guiTexture as GUITexture;
+		title = GameObject.Find("upgrade_title").guiTexture;
 		title.pixelInset = new Rect (0,0,Screen.width*0.5f,Screen.width*0.09f);
 		// The title starts off screen to the left (x -0.36) and iTween slides it to x 0.2 over one
 		// second.
@@ -66,70 +66,70 @@ public class truckupgradeScript_Ram : MonoBehaviour {
 		
 		iTween.MoveTo(title.gameObject, iTween.Hash("x",0.2f,"time",1f));
 		
-		baseupgrades = GameObject.Find("baseup").guiTexture as GUITexture;
+		baseupgrades = GameObject.Find("baseup").guiTexture;
 		baseupgrades.pixelInset = new Rect (0,0,Screen.width*0.83f,Screen.width*0.3f);
 		baseupgrades.transform.position = new Vector3(0.24f,0.83f,0.2f);
 		
 		iTween.MoveTo(baseupgrades.gameObject, iTween.Hash("y",0.0f,"time",1f));
 		
-		frame02 = GameObject.Find ("bgframe02").guiTexture as GUITexture;
+		frame02 = GameObject.Find ("bgframe02").guiTexture;
 		frame02.pixelInset = new Rect (0,0,Screen.width*0.29f,Screen.width*0.22f);
 		frame02.transform.position = new Vector3 (0.25f,0.13f,0.2f);
 		// The spare frames are tweened to x -6, far off screen. Only the frame that matches cno is
 		// later brought to x 0.006.
 		iTween.MoveTo(frame02.gameObject, iTween.Hash("x",-6f,"time",1f));
 		
-		frame03 = GameObject.Find ("bgframe03").guiTexture as GUITexture;
+		frame03 = GameObject.Find ("bgframe03").guiTexture;
 		frame03.pixelInset = new Rect (0,0,Screen.width*0.29f,Screen.width*0.22f);
 		frame03.transform.position = new Vector3 (0.25f,0.13f,0.2f);
 		iTween.MoveTo(frame03.gameObject, iTween.Hash("x",-6f,"time",1f));
 		
-		frame04 = GameObject.Find ("bgframe04").guiTexture as GUITexture;
+		frame04 = GameObject.Find ("bgframe04").guiTexture;
 		frame04.pixelInset = new Rect (0,0,Screen.width*0.29f,Screen.width*0.22f);
 		frame04.transform.position = new Vector3 (0.25f,0.13f,0.2f);
 		iTween.MoveTo(frame04.gameObject, iTween.Hash("x",-6f,"time",1f));
 		
 		
-		frame = GameObject.Find("bgframe").guiTexture as GUITexture;
+		frame = GameObject.Find("bgframe").guiTexture;
 		frame.pixelInset = new Rect(0,0,Screen.width*0.29f,Screen.width*0.22f);
 		frame.transform.position = new Vector3(0.25f,0.13f,0.2f);
 		// Frame 1 slides in because truck 1 is the one shown first (cno starts at 1).
 		iTween.MoveTo(frame.gameObject,iTween.Hash("x",0.006f,"time",1f));
 		
-		pricebgg = GameObject.Find("pricebg").guiTexture as GUITexture;
+		pricebgg = GameObject.Find("pricebg").guiTexture;
 		pricebgg.pixelInset = new Rect(0,0,Screen.width*0.25f,Screen.width*0.1f);
 		pricebgg.transform.position = new Vector3(0.25f,0.63f,0.2f);
 		
 		iTween.MoveTo(pricebgg.gameObject,iTween.Hash("x",0.006f,"time",1f));
 		
-		monbg = GameObject.Find("moneybgg").guiTexture as GUITexture;
+		monbg = GameObject.Find("moneybgg").guiTexture;
 		monbg.pixelInset = new Rect(0,0,Screen.width*0.25f,Screen.width*0.1f);
 		monbg.transform.position = new Vector3(0.25f,0.81f,0.2f);
 		
 		iTween.MoveTo(monbg.gameObject,iTween.Hash("x",0.725f,"time",1f));
 		
-		arrow_rit = GameObject.Find("arrowright").guiTexture as GUITexture;
+		arrow_rit = GameObject.Find("arrowright").guiTexture;
 		arrow_rit.pixelInset = new Rect(0,0,Screen.width*0.04f,Screen.width*0.05f);
 		arrow_rit.transform.position = new Vector3(0.92f,0.4f,2f);
 		
-		arrow_left = GameObject.Find("arrowleft").guiTexture as GUITexture;
+		arrow_left = GameObject.Find("arrowleft").guiTexture;
 		arrow_left.pixelInset = new Rect(0,0,Screen.width*0.04f,Screen.width*0.05f);
 		arrow_left.transform.position = new Vector3(0.28f,0.4f,2f);
 		// The left arrow is off at start because cno 1 is the first truck. Disabled arrows are
 		// ignored by the click handlers in Update.
 		arrow_left.enabled = false;
 		
-		available_txt = GameObject.Find("availabletxt").guiTexture as GUITexture;
+		available_txt = GameObject.Find("availabletxt").guiTexture;
 		available_txt.pixelInset = new Rect(0,0,Screen.width*0.22f,Screen.height*0.14f);
 		// x -2 parks a label outside the 0 to 1 viewport, which hides it. This file uses that
 		// instead of disabling the label.
 		available_txt.transform.position = new Vector3(-2,0.12f,0.3f);
 		
-		locked_txt = GameObject.Find("lockedtxt").guiTexture as GUITexture;
+		locked_txt = GameObject.Find("lockedtxt").guiTexture;
 		locked_txt.pixelInset = new Rect(0,0,Screen.width*0.22f,Screen.height*0.14f);
 		locked_txt.transform.position = new Vector3(-2,0.12f,0.3f);
 		
-		selected_txt = GameObject.Find("selected txt").guiTexture as GUITexture;
+		selected_txt = GameObject.Find("selected txt").guiTexture;
 		selected_txt.pixelInset = new Rect(0,0,Screen.width*0.22f,Screen.height*0.1f);
 		// At start, truck 1 is shown with the "selected" label on screen.
 		selected_txt.transform.position = new Vector3(0.011f,0.015f,0.3f);
