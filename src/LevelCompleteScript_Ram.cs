@@ -365,8 +365,7 @@ public class LevelCompleteScript_Ram : MonoBehaviour
 			{
 				// currentlevel was already advanced in Start, so subtracting one reloads the level
 				// just completed. For example, after winning level 3 this loads "LEVEL3".
-				int cl = JControlledCar.currentlevel - 1;
-				Application.LoadLevel("LEVEL" + cl);
+				Application.LoadLevel("LEVEL" + (JControlledCar.currentlevel - 1));
 			}
 			
 			if(home_btn.GetScreenRect().Contains(Input.mousePosition))
