@@ -22,15 +22,15 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 	GUITexture snowchallange;
 	GUITexture home_btn;
 
-	GUITexture levelicon2;
-	GUITexture levelicon3;
-	GUITexture levelicon4;
-	GUITexture levelicon5;
-	GUITexture levelicon6;
-	GUITexture levelicon7;
-	GUITexture levelicon8;
-	GUITexture levelicon9;
-	GUITexture levelicon10;
+	GUITexture mc_level_lock2;
+	GUITexture mc_level_lock3;
+	GUITexture mc_level_lock4;
+	GUITexture mc_level_lock5;
+	GUITexture mc_level_lock6;
+	GUITexture mc_level_lock7;
+	GUITexture mc_level_lock8;
+	GUITexture mc_level_lock9;
+	GUITexture mc_level_lock10;
 
 	GUITexture mc_level_unlock1;
 	GUITexture mc_level_unlock2;
@@ -176,11 +176,11 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 
 
 		//second level mountain
-		levelicon2 = GameObject.Find("mc_level_lock2").guiTexture;
-		levelicon2.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock2 = GameObject.Find("mc_level_lock2").guiTexture;
+		mc_level_lock2.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		// The lock icon has z 0.5 and the matching unlock icon z 0.6; GUITextures with higher z
 		// draw on top, so an enabled unlock icon covers its lock.
-		levelicon2.transform.position = new Vector3(0.419f,0.52f,0.5f);
+		mc_level_lock2.transform.position = new Vector3(0.419f,0.52f,0.5f);
 		
 		mc_level_unlock2 = GameObject.Find("mc_level_unlock2").guiTexture;
 		mc_level_unlock2.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
@@ -189,7 +189,7 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 		// Unlock and lock icons of each level share one time and delay so they tween together and
 		// stay aligned.
 		iTween.ScaleTo(mc_level_unlock2.gameObject, iTween.Hash("x",0,"y",0,"time",.52f, "easeType", "easeOutBack", "delay",.1f));
-		iTween.ScaleTo(levelicon2.gameObject, iTween.Hash("x",0,"y",0,"time",.52f, "easeType", "easeOutBack", "delay",.1f));
+		iTween.ScaleTo(mc_level_lock2.gameObject, iTween.Hash("x",0,"y",0,"time",.52f, "easeType", "easeOutBack", "delay",.1f));
 		// Disabling before the check means the icon stays hidden unless the unlock count reaches
 		// this level; the else branch repeats the same state.
 		mc_level_unlock2.enabled = false;
@@ -203,16 +203,16 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 		}
 
 		//third mountain level
-		levelicon3 = GameObject.Find("mc_level_lock3").guiTexture;
-		levelicon3.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
-		levelicon3.transform.position = new Vector3(0.625f,0.35f,0.5f);
+		mc_level_lock3 = GameObject.Find("mc_level_lock3").guiTexture;
+		mc_level_lock3.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock3.transform.position = new Vector3(0.625f,0.35f,0.5f);
 		
 		mc_level_unlock3 = GameObject.Find("mc_level_unlock3").guiTexture;
 		mc_level_unlock3.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		mc_level_unlock3.transform.position = new Vector3(0.625f,0.35f,0.6f);
 		
 		iTween.ScaleTo(mc_level_unlock3.gameObject, iTween.Hash("x",0,"y",0,"time",.358f, "easeType", "easeOutBack", "delay",.7f));
-		iTween.ScaleTo(levelicon3.gameObject, iTween.Hash("x",0,"y",0,"time",.358f, "easeType", "easeOutBack", "delay",.7f));
+		iTween.ScaleTo(mc_level_lock3.gameObject, iTween.Hash("x",0,"y",0,"time",.358f, "easeType", "easeOutBack", "delay",.7f));
 		mc_level_unlock3.enabled = false;
 		
 		if(MenuScript_Ram.mc_unlocks >= 3){
@@ -223,16 +223,16 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 
 
 		//fourth mountain level
-		levelicon4 = GameObject.Find("mc_level_lock4").guiTexture;
-		levelicon4.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
-		levelicon4.transform.position = new Vector3(0.655f,0.592f,0.5f);
+		mc_level_lock4 = GameObject.Find("mc_level_lock4").guiTexture;
+		mc_level_lock4.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock4.transform.position = new Vector3(0.655f,0.592f,0.5f);
 		
 		mc_level_unlock4 = GameObject.Find("mc_level_unlock4").guiTexture;
 		mc_level_unlock4.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		mc_level_unlock4.transform.position = new Vector3(0.655f,0.592f,0.6f);
 		
 		iTween.ScaleTo(mc_level_unlock4.gameObject, iTween.Hash("x",0,"y",0,"time",.597f, "easeType", "easeOutBack", "delay",.8f));
-		iTween.ScaleTo(levelicon4.gameObject, iTween.Hash("x",0,"y",0,"time",.597f, "easeType", "easeOutBack", "delay",.8f));
+		iTween.ScaleTo(mc_level_lock4.gameObject, iTween.Hash("x",0,"y",0,"time",.597f, "easeType", "easeOutBack", "delay",.8f));
 		mc_level_unlock4.enabled = false;
 		
 		if(MenuScript_Ram.mc_unlocks >= 4){
@@ -244,16 +244,16 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 
 
 		//fifth mountain level
-		levelicon5 = GameObject.Find("mc_level_lock5").guiTexture;
-		levelicon5.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
-		levelicon5.transform.position = new Vector3(0.778f,0.51f,0.5f);
+		mc_level_lock5 = GameObject.Find("mc_level_lock5").guiTexture;
+		mc_level_lock5.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock5.transform.position = new Vector3(0.778f,0.51f,0.5f);
 		
 		mc_level_unlock5 = GameObject.Find("mc_level_unlock5").guiTexture;
 		mc_level_unlock5.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		mc_level_unlock5.transform.position = new Vector3(0.778f,0.51f,0.6f);
 		
 		iTween.ScaleTo(mc_level_unlock5.gameObject, iTween.Hash("x",0,"y",0,"time",.51f, "easeType", "easeOutBack", "delay",.9f));
-		iTween.ScaleTo(levelicon5.gameObject, iTween.Hash("x",0,"y",0,"time",.51f, "easeType", "easeOutBack", "delay",.9f));
+		iTween.ScaleTo(mc_level_lock5.gameObject, iTween.Hash("x",0,"y",0,"time",.51f, "easeType", "easeOutBack", "delay",.9f));
 		mc_level_unlock5.enabled = false;
 		
 		if(MenuScript_Ram.mc_unlocks >= 5){
@@ -266,16 +266,16 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 
 
 		//sixth mountain level
-		levelicon6 = GameObject.Find("mc_level_lock6").guiTexture;
-		levelicon6.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
-		levelicon6.transform.position = new Vector3(0.86f,0.305f,0.5f);
+		mc_level_lock6 = GameObject.Find("mc_level_lock6").guiTexture;
+		mc_level_lock6.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock6.transform.position = new Vector3(0.86f,0.305f,0.5f);
 		
 		mc_level_unlock6 = GameObject.Find("mc_level_unlock6").guiTexture;
 		mc_level_unlock6.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		mc_level_unlock6.transform.position = new Vector3(0.86f,0.305f,0.6f);
 		
 		iTween.ScaleTo(mc_level_unlock6.gameObject, iTween.Hash("x",0,"y",0,"time",.305f, "easeType", "easeOutBack", "delay",.9f));
-		iTween.ScaleTo(levelicon6.gameObject, iTween.Hash("x",0,"y",0,"time",.305f, "easeType", "easeOutBack", "delay",.9f));
+		iTween.ScaleTo(mc_level_lock6.gameObject, iTween.Hash("x",0,"y",0,"time",.305f, "easeType", "easeOutBack", "delay",.9f));
 		mc_level_unlock6.enabled = false;
 		
 		if(MenuScript_Ram.mc_unlocks >= 6){
@@ -287,16 +287,16 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 
 
 		//seventh
-		levelicon7 = GameObject.Find("mc_level_lock7").guiTexture;
-		levelicon7.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
-		levelicon7.transform.position = new Vector3(0.658f,0.14f,0.5f);
+		mc_level_lock7 = GameObject.Find("mc_level_lock7").guiTexture;
+		mc_level_lock7.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock7.transform.position = new Vector3(0.658f,0.14f,0.5f);
 		
 		mc_level_unlock7 = GameObject.Find("mc_level_unlock7").guiTexture;
 		mc_level_unlock7.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		mc_level_unlock7.transform.position = new Vector3(0.658f,0.14f,0.6f);
 		
 		iTween.ScaleTo(mc_level_unlock7.gameObject, iTween.Hash("x",0,"y",0,"time",.14f, "easeType", "easeOutBack", "delay",.2f));
-		iTween.ScaleTo(levelicon7.gameObject, iTween.Hash("x",0,"y",0,"time",.14f, "easeType", "easeOutBack", "delay",.2f));
+		iTween.ScaleTo(mc_level_lock7.gameObject, iTween.Hash("x",0,"y",0,"time",.14f, "easeType", "easeOutBack", "delay",.2f));
 		mc_level_unlock7.enabled = false;
 		
 		if(MenuScript_Ram.mc_unlocks >= 7){
@@ -309,16 +309,16 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 
 
 		//eigth
-		levelicon8 = GameObject.Find("mc_level_lock8").guiTexture;
-		levelicon8.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
-		levelicon8.transform.position = new Vector3(0.457f,0.136f,0.5f);
+		mc_level_lock8 = GameObject.Find("mc_level_lock8").guiTexture;
+		mc_level_lock8.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock8.transform.position = new Vector3(0.457f,0.136f,0.5f);
 		
 		mc_level_unlock8 = GameObject.Find("mc_level_unlock8").guiTexture;
 		mc_level_unlock8.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		mc_level_unlock8.transform.position = new Vector3(0.457f,0.136f,0.6f);
 		
 		iTween.ScaleTo(mc_level_unlock8.gameObject, iTween.Hash("x",0,"y",0,"time",.136f, "easeType", "easeOutBack", "delay",.2f));
-		iTween.ScaleTo(levelicon8.gameObject, iTween.Hash("x",0,"y",0,"time",.136f, "easeType", "easeOutBack", "delay",.2f));
+		iTween.ScaleTo(mc_level_lock8.gameObject, iTween.Hash("x",0,"y",0,"time",.136f, "easeType", "easeOutBack", "delay",.2f));
 		mc_level_unlock8.enabled = false;
 		
 		if(MenuScript_Ram.mc_unlocks >= 8){
@@ -330,16 +330,16 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 
 
 		//ninth
-		levelicon9 = GameObject.Find("mc_level_lock9").guiTexture;
-		levelicon9.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
-		levelicon9.transform.position = new Vector3(0.284f,0.205f,0.5f);
+		mc_level_lock9 = GameObject.Find("mc_level_lock9").guiTexture;
+		mc_level_lock9.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock9.transform.position = new Vector3(0.284f,0.205f,0.5f);
 		
 		mc_level_unlock9 = GameObject.Find("mc_level_unlock9").guiTexture;
 		mc_level_unlock9.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		mc_level_unlock9.transform.position = new Vector3(0.284f,0.205f,0.6f);
 		
 		iTween.ScaleTo(mc_level_unlock9.gameObject, iTween.Hash("x",0,"y",0,"time",.205f, "easeType", "easeOutBack", "delay",.2f));
-		iTween.ScaleTo(levelicon9.gameObject, iTween.Hash("x",0,"y",0,"time",.205f, "easeType", "easeOutBack", "delay",.2f));
+		iTween.ScaleTo(mc_level_lock9.gameObject, iTween.Hash("x",0,"y",0,"time",.205f, "easeType", "easeOutBack", "delay",.2f));
 		mc_level_unlock9.enabled = false;
 		
 		if(MenuScript_Ram.mc_unlocks >= 9){
@@ -348,16 +348,16 @@ public class LevelSelectionScript_Ram : MonoBehaviour {
 			mc_level_unlock9.enabled = false;
 		}
 		//tenth
-		levelicon10 = GameObject.Find("mc_level_lock10").guiTexture;
-		levelicon10.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
-		levelicon10.transform.position = new Vector3(0.15f,0.238f,0.5f);
+		mc_level_lock10 = GameObject.Find("mc_level_lock10").guiTexture;
+		mc_level_lock10.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
+		mc_level_lock10.transform.position = new Vector3(0.15f,0.238f,0.5f);
 		
 		mc_level_unlock10 = GameObject.Find("mc_level_unlock10").guiTexture;
 		mc_level_unlock10.pixelInset = new Rect(0,0,Screen.width*.06f,Screen.width*.06f);
 		mc_level_unlock10.transform.position = new Vector3(0.15f,0.238f,0.6f);
 		
 		iTween.ScaleTo(mc_level_unlock10.gameObject, iTween.Hash("x",0,"y",0,"time",.238f, "easeType", "easeOutBack", "delay",.2f));
-		iTween.ScaleTo(levelicon10.gameObject, iTween.Hash("x",0,"y",0,"time",.238f, "easeType", "easeOutBack", "delay",.2f));
+		iTween.ScaleTo(mc_level_lock10.gameObject, iTween.Hash("x",0,"y",0,"time",.238f, "easeType", "easeOutBack", "delay",.2f));
 		mc_level_unlock10.enabled = false;
 		
 		if(MenuScript_Ram.mc_unlocks >= 10){
